@@ -44,6 +44,7 @@ namespace BraraTix
             this.colArchivo = new System.Windows.Forms.ColumnHeader();
             this.colEstado = new System.Windows.Forms.ColumnHeader();
             this.colRespuesta = new System.Windows.Forms.ColumnHeader();
+            this.tmrProceso = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // lblDirIda
@@ -166,6 +167,12 @@ namespace BraraTix
             this.colRespuesta.Text = "Respuesta";
             this.colRespuesta.Width = 300;
             // 
+            // tmrProceso
+            // 
+            this.tmrProceso.Enabled = true;
+            this.tmrProceso.Interval = Constants.THREAD_SLEEP;
+            this.tmrProceso.Tick += new System.EventHandler(this.tmrProceso_Tick);
+            // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -206,5 +213,6 @@ namespace BraraTix
         private System.Windows.Forms.ColumnHeader colArchivo;
         private System.Windows.Forms.ColumnHeader colEstado;
         private System.Windows.Forms.ColumnHeader colRespuesta;
+        private System.Windows.Forms.Timer tmrProceso;
     }
 }

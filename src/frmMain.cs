@@ -10,6 +10,7 @@ namespace BraraTix
     {
         private Config config = new Config();
         private Utils utils = new Utils();
+        private Procesador procesador = new Procesador();
 
         public frmMain()
         {
@@ -64,6 +65,19 @@ namespace BraraTix
             if (result == false)
                 utils.Information(string.Format("{0} \"{1}\" no existe o no se puede escribir.", szNombre.TrimEnd(':'), szDir), Constants.WINDOW_CAPTION);
             return result;
+        }
+
+        private void tmrProceso_Tick(object sender, EventArgs e)
+        {
+            procesador.Procesar(config);
+            for (int c = 0; c < procesador.Validadores.Count; c++)
+            {
+                Validador validador = procesador.Validadores[c];
+                if (c == lvArchivos.Items.Count)
+                    lvArchivos.Items.Add(new ListViewItem(new string[] { validador.FileName, "", "" }));
+                lvArchivos.Items[c].SubItems[1].Text = validador.Status.ToString();
+                lvArchivos.Items[c].SubItems[2].Text = validador.Respuesta;
+            }
         }
 
         private void chkInicio_Click(object sender, EventArgs e)
