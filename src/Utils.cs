@@ -48,7 +48,7 @@ namespace BraraTix
                 SHA256Managed hash = new SHA256Managed();
                 // FileMode.Open throws when the file is missing, which lands in the catch and
                 // leaves the result empty.
-                file = File.Open(filename, FileMode.Open);
+                file = File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
                 sha = new CryptoStream(file, hash, CryptoStreamMode.Read);
                 // The hash is only complete once the CryptoStream has been drained to end of
                 // stream, so Hash must be read after this loop and not before.

@@ -64,6 +64,8 @@ namespace BraraTix.Tests
         {
             File.WriteAllText(szDir + "abc.txt", "abc");
             Assert.Equal("ungWv48Bz+pBQUDeXa4iI7ADYaOWF3qctBD/YfIAFa0=", utils.getSHA(szDir + "abc.txt"));
+            using (File.OpenRead(szDir + "abc.txt"))
+                Assert.Equal("ungWv48Bz+pBQUDeXa4iI7ADYaOWF3qctBD/YfIAFa0=", utils.getSHA(szDir + "abc.txt"));
             Assert.Equal("", utils.getSHA(szDir + "falta.txt"));
         }
 
