@@ -85,6 +85,13 @@ namespace BraraTix.Tests
         }
 
         [Fact]
+        public void EmptyUrlValidacionKeepsTheServiceAddress()
+        {
+            config.WriteParam("UrlValidacion", "");
+            Assert.Equal("/appnpivin-jboss-app/services/WSValidacion", new ServiceNPIEvo.WSValidacionSoapPortClient().Endpoint.Address.Uri.AbsolutePath);
+        }
+
+        [Fact]
         public void UnreachableServiceEndsAsError()
         {
             File.WriteAllText(config.DirIda + "\\a.xml", "<MensajeADESFA><EncabezadoMensaje/></MensajeADESFA>");

@@ -237,7 +237,7 @@ namespace BraraTix.ServiceNPIEvo {
         private static global::System.ServiceModel.EndpointAddress GetEndpointAddress(EndpointConfiguration endpointConfiguration) {
             if ((endpointConfiguration == EndpointConfiguration.WSValidacionSoapPort)) {
                 return new global::System.ServiceModel.EndpointAddress("http://npi.validacion.example/appnpivin-jboss-app/services/WSValidaci" +
-                        "ong");
+                        "on");
             }
             throw new global::System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));
         }
