@@ -389,6 +389,7 @@ namespace BraraTix
                     Rkey.SetValue(Constants.APP_NAME, Application.ExecutablePath.ToString());
                 else
                     Rkey.DeleteValue(Constants.APP_NAME, false);
+                Rkey.Close();
             }
             catch(Exception exp)
             {
@@ -411,6 +412,7 @@ namespace BraraTix
                 object oValue = Rkey.GetValue(Constants.APP_NAME);
                 if (oValue != null)
                     result = oValue.ToString() != "";
+                Rkey.Close();
             }
             catch (Exception exp)
             {

@@ -37,14 +37,16 @@ namespace BraraTix
         /// </summary>
         public void Validar(object state)
         {
+            BraraTix.ServiceNPIEvo.WSValidacionSoapPortClient wsclient = null;
             try
             {
                 Log("Inicio");
-                BraraTix.ServiceNPIEvo.WSValidacionSoapPortClient wsclient = new ServiceNPIEvo.WSValidacionSoapPortClient();
+                wsclient = new ServiceNPIEvo.WSValidacionSoapPortClient();
                 Log("Leyendo");
                 string xmlRequest = File.ReadAllText(_fileIda);
                 Log("Ejecutando");
                 string xmlResponce = wsclient.Execute(xmlRequest);
+                wsclient.Close();
                 Log("Resultado");
                 // The reply is appended rather than overwritten, so sending to an existing reply
                 // path accumulates replies in that file.
@@ -68,6 +70,7 @@ namespace BraraTix
             catch (Exception exp)
             {
                 _status = enumStatus.Error;
+                if (wsclient != null) wsclient.Abort();
                 Log("Error: " + exp.Message);
             }
             GC.Collect();
