@@ -37,7 +37,7 @@ namespace BraraTix
         /// </summary>
         public void Validar(object state)
         {
-            BraraTix.ServiceNPIEvo.WSValidacionSoapPortClient wsclient = null;
+            ServiceNPIEvo.WSValidacionSoapPortClient wsclient = null;
             try
             {
                 Log("Inicio");
@@ -45,19 +45,19 @@ namespace BraraTix
                 Log("Leyendo");
                 string xmlRequest = File.ReadAllText(_fileIda);
                 Log("Ejecutando");
-                string xmlResponce = wsclient.Execute(xmlRequest);
+                string xmlResponse = wsclient.Execute(xmlRequest);
                 wsclient.Close();
                 Log("Resultado");
                 // The reply is appended rather than overwritten, so sending to an existing reply
                 // path accumulates replies in that file.
-                File.AppendAllText(_fileRta, xmlResponce);
+                File.AppendAllText(_fileRta, xmlResponse);
 
                 // The status is set before parsing, so a reply that is saved but not valid XML
                 // ends as Error even though it was written to disk.
                 _status = enumStatus.Procesada;
 
                 System.Xml.XmlDocument xmlResp = new System.Xml.XmlDocument();
-                xmlResp.LoadXml(xmlResponce);
+                xmlResp.LoadXml(xmlResponse);
                 string CodRta = GetNodeValue(xmlResp, "/MensajeADESFA/EncabezadoMensaje/Rta/CodRtaGeneral");
                 string DescRta = GetNodeValue(xmlResp, "/MensajeADESFA/EncabezadoMensaje/Rta/Descripcion");
                 // A missing node yields an empty part, for example "[] " when neither the code nor
