@@ -4,12 +4,12 @@ namespace BraraTix
 {
     public class Config
     {
-        public string NetFramkework
+        public string NetFramework
         {
-            get { return _NetFramkework; }
+            get { return _NetFramework; }
         }
 
-        private string _NetFramkework = "";
+        private string _NetFramework = "";
 
         public string AppFile;
         public string DirIda;
@@ -63,7 +63,7 @@ namespace BraraTix
             CurrentVersion.Minor = name.Version.Minor;
             CurrentVersion.Build = name.Version.Build;
 
-            _NetFramkework = asm.ImageRuntimeVersion;
+            _NetFramework = asm.ImageRuntimeVersion;
         }
 
         public void getDownloadedVersion()
