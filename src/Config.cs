@@ -45,10 +45,8 @@ namespace BraraTix
                 getCurrentVersion();
                 getDownloadedVersion();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                String pepe = e.Message;
-                pepe = pepe == null ? "" : pepe;
             }
         }
 
@@ -75,10 +73,8 @@ namespace BraraTix
                 // null.
                 Version.SplitVersion(sValue, ref DownloadVersion);
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                String pepe = e.Message;
-                pepe = pepe == null ? "" : pepe;
             }
         }
 
@@ -97,10 +93,8 @@ namespace BraraTix
                     sValue = setting.Value;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                String pepe = e.Message;
-                pepe = pepe == null ? "" : pepe;
             }
             // A key that is missing, or a read that fails, both return "", so callers cannot tell
             // them apart.
@@ -127,10 +121,8 @@ namespace BraraTix
                 config.Save(System.Configuration.ConfigurationSaveMode.Modified);
                 System.Configuration.ConfigurationManager.RefreshSection("appSettings");
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                String pepe = e.Message;
-                pepe = pepe == null ? "" : pepe;
             }
         }
 

@@ -25,9 +25,8 @@ namespace BraraTix
                     if (lines.Count > Constants.MAX_LOGLINES) lines.RemoveRange(0, lines.Count - Constants.MAX_LOGLINES);
                     File.WriteAllLines(_fileLog, lines);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string msg2 = ex.Message ?? "";
                 }
             }
         }

@@ -56,9 +56,8 @@ namespace BraraTix
                 byte[] hashValue = hash.Hash;
                 SHA = Convert.ToBase64String(hashValue);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message ?? "";
             }
             finally
             {
@@ -68,9 +67,8 @@ namespace BraraTix
                 {
                     if (file != null) file.Close();
                 }
-                catch (Exception ex2)
+                catch (Exception)
                 {
-                    string msg2 = ex2.Message ?? "";
                 }
             }
             return SHA;
@@ -91,9 +89,8 @@ namespace BraraTix
                     szValue = node.InnerText;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message ?? "";
             }
             return szValue;
         }
@@ -111,9 +108,8 @@ namespace BraraTix
                     Directory.CreateDirectory(szDir);
                 }
             }
-            catch(Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message ?? "";
             }
         }
         /// <summary>
@@ -131,18 +127,16 @@ namespace BraraTix
                     {
                         Directory.Delete(fullName, true);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string msg = ex.Message ?? "";
                     }
                 }
                 // A subfolder that failed above can make this recursive delete throw, in which
                 // case the root is left in place.
                 if (Directory.Exists(szDir)) Directory.Delete(szDir, true);
             }
-            catch (Exception exp)
+            catch (Exception)
             {
-                string msg2 = exp.Message ?? "";
             }
         }
         /// <summary>
@@ -160,15 +154,13 @@ namespace BraraTix
                     {
                         File.Delete(fullName);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string msg = ex.Message ?? "";
                     }
                 }
             }
-            catch (Exception exp)
+            catch (Exception)
             {
-                string msg2 = exp.Message ?? "";
             }
         }
         /// <summary>
@@ -187,15 +179,13 @@ namespace BraraTix
                         string fileName = Path.GetFileName(fullName);
                         MoveFile(fullName, AddSlash(szDirTarget) + fileName);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string msg = ex.Message ?? "";
                     }
                 }
             }
-            catch (Exception exp)
+            catch (Exception)
             {
-                string msg2 = exp.Message ?? "";
             }
         }
         /// <summary>
@@ -224,9 +214,8 @@ namespace BraraTix
                         File.Delete(fileTarget);
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string msg = ex.Message ?? "";
                     continue;
                 }
                 // Reached only after an attempt that did not throw, including when the file was
@@ -250,9 +239,8 @@ namespace BraraTix
                     }
                     File.Move(fileSource, fileTarget);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string msg = ex.Message ?? "";
                     continue;
                 }
                 break;
@@ -272,9 +260,8 @@ namespace BraraTix
             {
                 File.AppendAllText(fileName, DateTime.Now.ToString("dd/MM/yy HH:mm:ss", CultureInfo.InvariantCulture));
             }
-            catch (Exception ex1)
+            catch (Exception)
             {
-                string msg = ex1.Message ?? "";
                 bResult = false;
             }
 
@@ -282,9 +269,8 @@ namespace BraraTix
             {
                 File.Delete(fileName);
             }
-            catch (Exception exp)
+            catch (Exception)
             {
-                string msg2 = exp.Message ?? "";
                 bResult = false;
             }
 
@@ -386,7 +372,7 @@ namespace BraraTix
                     Rkey = Registry.CurrentUser.OpenSubKey(Constants.REGKEY_WINDOWSRUN, true);
 
                 if (value == true)
-                    Rkey.SetValue(Constants.APP_NAME, Application.ExecutablePath.ToString());
+                    Rkey.SetValue(Constants.APP_NAME, Application.ExecutablePath);
                 else
                     Rkey.DeleteValue(Constants.APP_NAME, false);
                 Rkey.Close();
@@ -442,25 +428,22 @@ namespace BraraTix
                             continue;
                         ZIP.ExtractFile(zfe, szDir + zfe.FilenameInZip);
                     }
-                    catch (Exception exp)
+                    catch (Exception)
                     {
-                        string msg = exp.Message ?? "";
                     }
                 }
                 ZIP.Close();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message ?? "";
                 if (ZIP != null)
                 {
                     try
                     {
                         ZIP.Close(); ZIP = null;
                     }
-                    catch (Exception ex2)
+                    catch (Exception)
                     {
-                        string msg2 = ex2.Message ?? "";
                     }
                 }
             }
@@ -494,18 +477,16 @@ namespace BraraTix
                 }
                 ZIP.Close();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message ?? "";
                 if (ZIP != null)
                 {
                     try
                     {
                         ZIP.Close(); ZIP = null;
                     }
-                    catch (Exception ex2)
+                    catch (Exception)
                     {
-                        string msg2 = ex2.Message ?? "";
                     }
                 }
             }
